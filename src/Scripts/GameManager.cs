@@ -1,0 +1,6 @@
+public class GameManager
+{
+    public static readonly GameManager Instance = new GameManager();
+    public bool collider;
+    public bool startgame;
+}

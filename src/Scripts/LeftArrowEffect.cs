@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LeftArrowEffect : MonoBehaviour
+{
+
+    void Start()
+    {
+        iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(this.gameObject.transform.position.x - 0.2f, this.gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
+    }
+
+}
