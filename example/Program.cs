@@ -1,5 +1,6 @@
 // Does the Unity player's part: loads the menu (scene 0), then plays the moves typed on standard
 // input, one a line: wait S, click NAME, press NAME, release NAME, drag NAME TARGET, show NAME.
+// Each move but wait takes one frame.
 using System;
 using System.Globalization;
 using System.IO;
@@ -42,6 +43,7 @@ public static class Program
                 case "show": Console.WriteLine(Show(go)); break;
                 default: Console.WriteLine("unknown move: " + line); break;
             }
+            Player.Frames(Time.deltaTime);
         }
     }
 

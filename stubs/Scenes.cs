@@ -84,7 +84,7 @@ public static class Scenes
                     float x = i <= 4 ? 1.2f * i - 0.2f : 1.2f * i + 0.4f;
                     var col = O("col" + i, x, 0, Box).Tag("wood").Off();
                     O("top" + i, x, 0.6f, Sprite).In(col);
-                    O("cut" + i, x, -0.4f, Sprite).In(col);
+                    O("cut" + i, x, -0.4f, Sprite).In(col).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 }
                 Many("Arrow", 1, 8, 1, 1.5f, 1.2f, Sprite);
                 Many("Arrow", 10, 11, 19, 1, 0, Sprite);
