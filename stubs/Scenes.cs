@@ -4,9 +4,9 @@
 using System;
 using UnityEngine;
 
-public static class Scenes
+internal static class Scenes
 {
-    public static readonly string[] names = { "menu", "Scene2", "Scene3", "Scene4", "Scene20", "Scene21", "Scene5", "Scene6", "Scene7" };
+    internal static readonly string[] names = { "menu", "Scene2", "Scene3", "Scene4", "Scene20", "Scene21", "Scene5", "Scene6", "Scene7" };
 
     static readonly Type Sprite = typeof(tk2dSprite), Box = typeof(BoxCollider), Sound = typeof(AudioSource),
         Particles = typeof(ParticleSystem), Animator = typeof(tk2dSpriteAnimator), Hit = typeof(CollisionScript),

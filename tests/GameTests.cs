@@ -24,8 +24,6 @@ public class GameTests
     // Scene3: the crane takes the four pieces off the truck onto the pile
     static readonly string Crane = "wait 3.2\n" + Times(0, 3, k => $"press c1\nwait 1.{17 + 20 * k}\nrelease c1\n" + Lower + "press c2\nwait 2.5\nrelease c2\n" + Lower + "wait 1\n") + "wait 5\n";
 
-    static string Hammer(int items) => Times(1, items, i => $"drag item{i} hint{i}\n") + "wait 1.2\n" + Times(1, items, i => $"drag hammer col{i}\nwait 3.2\n") + "wait 1.5\n";
-
     [Fact]
     public void MenuIntroBringsInTheButtonsThatRateAndPlay()
     {
@@ -107,7 +105,9 @@ public class GameTests
     [Fact]
     public void Scene7HammersFourNailsAndReturnsToTheMenu()
     {
-        Play(8, Hammer(4) + "click next\n");
+        Play(8, Times(1, 4, i => $"drag item{i} hint{i}\n") + "wait 1.2\n" + Times(1, 4, i => $"drag hammer col{i}\nwait 3.2\n") + "wait 1.5\n");
+        Assert.Null(Find("col4").GetComponent<BoxCollider>());
+        Run("click next\n");
         Assert.Equal(0, Application.loadedLevel);
     }
 
