@@ -164,7 +164,7 @@ internal static class Scenes
                 O("col3hint", 6.968231f, 0.3f).In(O("col3", 6.968231f, -0.7390035f, Box).Tag("drill").Off());
                 O("col4hint", 12.32518f, 0.3f).In(O("col4", 12.32518f, -0.7978693f, Box).Tag("drill").Off());
                 O("tool1", 17.05f, -1.150848f, Sprite, Box, Hit);
-                Many("tool", 2, 3, 6.004831f, -4.74f, 0, Sprite, Box, Hit);
+                Many("tool", 2, 3, 6.004831f, -4.74f, 0, Sprite, Hit);
                 Many("Arrow", 1, 6, 0, -0.5f, 1.5f, Sprite);
                 foreach (int i in new[] { 10, 11, 15, 16 }) O("Arrow" + i, 8, 3, Sprite);
                 foreach (var sound in new[] { "sawsound", "machinesound", "drillsound", "trucksound", "random0" }) O(sound, 0, 0, Sound);

@@ -86,9 +86,10 @@ public class iTween : MonoBehaviour
         }
         if (t >= 1 && time > 0)
         {
-            elapsed -= time;
-            t -= 1;
-            if (loop == LoopType.pingPong) (from, to) = (to, from);
+            int periods = (int)t;
+            elapsed -= periods * time;
+            t -= periods;
+            if (loop == LoopType.pingPong && periods % 2 == 1) (from, to) = (to, from);
         }
         if (kind == "shake")
         {

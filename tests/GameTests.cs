@@ -19,6 +19,13 @@ public class GameTests
 
     static GameObject Find(string name) => GameObject.Find(name);
 
+    // a level has ended only when its next arrow has come in with its LeftArrowEffect
+    static void Next()
+    {
+        Assert.NotNull(Find("next").GetComponent<LeftArrowEffect>());
+        Run("click next\n");
+    }
+
     const string Lower = "press c4\nwait 0.6\nrelease c4\npress c3\nwait 0.6\nrelease c3\n";
 
     // Scene3: the crane takes the four pieces off the truck onto the pile
@@ -43,14 +50,15 @@ public class GameTests
             + Times(1, 4, i => $"drag w{5 - i} truckfront\nwait 3.5\n") + "wait 3\n");
         Assert.Equal("truck", Find("w4").transform.parent.name);
         Assert.Contains("TsAdsManager.ShowAdmobInterstitial", Player.log);
-        Run("click next\n");
+        Next();
         Assert.Equal(2, Application.loadedLevel);
     }
 
     [Fact]
     public void Scene3CraneTakesThePiecesThatComeAlongToScene4()
     {
-        Play(2, Crane + "click next\n");
+        Play(2, Crane);
+        Next();
         Assert.Equal(3, Application.loadedLevel);
         Assert.Equal(new Vector3(-2.177791f, -2.970743f, 0), Find("w1").transform.position);
     }
@@ -58,11 +66,13 @@ public class GameTests
     [Fact]
     public void Scene4CarriesThePiecesIntoTheDryer()
     {
-        Play(2, Crane + "click next\nwait 0.1\nclick dryer\nwait 2.7\n"
+        Play(2, Crane);
+        Next();
+        Run("wait 0.1\nclick dryer\nwait 2.7\n"
             + Times(1, 4, i => "press c4\nwait 1\nrelease c4\npress c1\nwait 1.5\nrelease c1\npress c2\nwait 2.5\nrelease c2\n") + "wait 3\n");
         Assert.Equal(15.74f, Find("w1").transform.position.x);
         Assert.Equal(1, Find("lite1").GetComponent<tk2dSprite>().color.a);
-        Run("click next\n");
+        Next();
         Assert.Equal(4, Application.loadedLevel);
         Assert.Null(Find("w1"));
     }
@@ -70,15 +80,17 @@ public class GameTests
     [Fact]
     public void Scene20SawsFourLogsIntoPlanks()
     {
-        Play(4, "click machine\nwait 4\n" + Times(1, 4, i => "drag wood1 mouth\nwait 11.6\n") + "wait 1.5\nclick next\n");
+        Play(4, "click machine\nwait 4\n" + Times(1, 4, i => "drag wood1 mouth\nwait 11.6\n") + "wait 1.5\n");
         Assert.Contains("TsAdsManager.ShowUnityAd", Player.log);
+        Next();
         Assert.Equal(5, Application.loadedLevel);
     }
 
     [Fact]
     public void Scene21CutsFourLogs()
     {
-        Play(5, "wait 4.2\n" + Times(1, 4, i => "drag wood2 cutter\nwait 9.5\n") + "wait 1.5\nclick next\n");
+        Play(5, "wait 4.2\n" + Times(1, 4, i => "drag wood2 cutter\nwait 9.5\n") + "wait 1.5\n");
+        Next();
         Assert.Equal(6, Application.loadedLevel);
     }
 
@@ -87,9 +99,11 @@ public class GameTests
     {
         Play(6, "wait 6.9\n" + Times(1, 12, i => $"drag h{i} w{i}\nwait 1.2\n") + "wait 0.2\n"
             + Times(1, 6, i => $"drag tool1 e{i}\nwait 4.2\n") + "wait 1.2\n"
-            + Times(1, 2, i => $"drag tool2 spot{i}\nwait 3.2\n") + "wait 1.2\n"
-            + Times(3, 4, i => $"drag tool3 col{i}\nwait 3.2\n") + "wait 1.2\n"
-            + Times(0, 5, i => $"drag n{i} d{i}\nwait 1.2\n") + "wait 0.5\nclick next\n");
+            + Times(1, 2, i => $"drag tool2 spot{i}\nwait 3.2\n") + "wait 1.2\n");
+        Assert.NotNull(Find("col3").GetComponent<BoxCollider>());
+        Run("drag tool3 col4\nwait 3.2\ndrag tool3 col3\nwait 3.2\nwait 1.2\n"
+            + Times(0, 5, i => $"drag n{i} d{i}\nwait 1.2\n") + "wait 0.5\n");
+        Next();
         Assert.Equal(7, Application.loadedLevel);
     }
 
@@ -98,7 +112,8 @@ public class GameTests
     {
         Play(7, Times(1, 3, i => $"drag item{i} hint{i}\n") + "wait 1.2\ndrag hammer col1\nwait 0.5\n");
         Assert.Equal(new Vector3(-1, 1, 0), Find("hammer").transform.localScale);
-        Run("wait 2.7\n" + Times(2, 3, i => $"drag hammer col{i}\nwait 3.2\n") + "wait 1.5\nclick next\n");
+        Run("wait 2.7\n" + Times(2, 3, i => $"drag hammer col{i}\nwait 3.2\n") + "wait 1.5\n");
+        Next();
         Assert.Equal(8, Application.loadedLevel);
     }
 
@@ -107,7 +122,7 @@ public class GameTests
     {
         Play(8, Times(1, 4, i => $"drag item{i} hint{i}\n") + "wait 1.2\n" + Times(1, 4, i => $"drag hammer col{i}\nwait 3.2\n") + "wait 1.5\n");
         Assert.Null(Find("col4").GetComponent<BoxCollider>());
-        Run("click next\n");
+        Next();
         Assert.Equal(0, Application.loadedLevel);
     }
 
