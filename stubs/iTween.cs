@@ -11,7 +11,7 @@ public class iTween : MonoBehaviour
 
     string kind;
     Hashtable args;
-    bool begun, paused;
+    bool begun, paused, turns;
     float elapsed, delay, time;
     Vector3 from, to;
 
@@ -24,6 +24,7 @@ public class iTween : MonoBehaviour
 
     public static void MoveTo(GameObject target, Hashtable args) => Launch(target, "move", args);
     public static void RotateTo(GameObject target, Hashtable args) => Launch(target, "rotate", args);
+    public static void RotateBy(GameObject target, Hashtable args) => Launch(target, "rotate", args).turns = true;
     public static void ScaleTo(GameObject target, Hashtable args) => Launch(target, "scale", args);
     public static void ShakePosition(GameObject target, Hashtable args) => Launch(target, "shake", args);
 
@@ -33,7 +34,7 @@ public class iTween : MonoBehaviour
 
     static iTween[] Tweens(GameObject target) => System.Array.FindAll(target.GetComponents<iTween>(), t => !t.dying);
 
-    static void Launch(GameObject target, string kind, Hashtable args)
+    static iTween Launch(GameObject target, string kind, Hashtable args)
     {
         foreach (var t in Tweens(target))
             if (t.kind == kind) Destroy(t);
@@ -41,6 +42,7 @@ public class iTween : MonoBehaviour
         tween.kind = kind;
         tween.args = args;
         tween.delay = Number("delay", 0, args);
+        return tween;
     }
 
     static float Number(string key, float otherwise, Hashtable args) => args.ContainsKey(key) ? System.Convert.ToSingle(args[key]) : otherwise;
@@ -65,6 +67,9 @@ public class iTween : MonoBehaviour
         from = to = Value;
         if (args.ContainsKey("position")) to = (Vector3)args["position"];
         to = new Vector3(Number("x", to.x, args), Number("y", to.y, args), Number("z", to.z, args));
+        // RotateTo takes the shorter way round to its angle; RotateBy turns by whole turns
+        if (turns) to = from + new Vector3(Number("x", 0, args), Number("y", 0, args), Number("z", 0, args)) * 360;
+        else if (kind == "rotate") to = new Vector3(Near(from.x, to.x), Near(from.y, to.y), Near(from.z, to.z));
         time = args.ContainsKey("speed") ? (to - from).magnitude / Number("speed", 1, args) : Number("time", 1, args);
     }
 
@@ -98,6 +103,8 @@ public class iTween : MonoBehaviour
         }
         else Value = from + (to - from) * Ease(args.ContainsKey("easetype") ? (EaseType)args["easetype"] : EaseType.linear, t);
     }
+
+    static float Near(float from, float to) => to - from < -180 ? to + 360 : to - from > 180 ? to - 360 : to;
 
     static float Wobble() => Random.Range(-100, 101) / 100f;
 

@@ -80,7 +80,9 @@ public class GameTests
     [Fact]
     public void Scene20SawsFourLogsIntoPlanks()
     {
-        Play(4, "click machine\nwait 4\n" + Times(1, 4, i => "drag wood1 mouth\nwait 11.6\n") + "wait 1.5\n");
+        Play(4, "click machine\nwait 1\n");
+        Assert.Equal(-180, Find("fan1").transform.localRotation.eulerAngles.z, 2);
+        Run("wait 3\n" + Times(1, 4, i => "drag wood1 mouth\nwait 11.6\n") + "wait 1.5\n");
         Assert.Contains("TsAdsManager.ShowUnityAd", Player.log);
         Next();
         Assert.Equal(5, Application.loadedLevel);
