@@ -68,8 +68,8 @@ public class iTween : MonoBehaviour
         if (args.ContainsKey("position")) to = (Vector3)args["position"];
         to = new Vector3(Number("x", to.x, args), Number("y", to.y, args), Number("z", to.z, args));
         // RotateTo takes the shorter way round to its angle; RotateBy turns by whole turns
-        if (turns) to = from + new Vector3(Number("x", 0, args), Number("y", 0, args), Number("z", 0, args)) * 360;
-        else if (kind == "rotate") to = new Vector3(Near(from.x, to.x), Near(from.y, to.y), Near(from.z, to.z));
+        if (turns) to.z = from.z + Number("z", 0, args) * 360;
+        else if (kind == "rotate") to.z = Near(from.z, to.z);
         time = args.ContainsKey("speed") ? (to - from).magnitude / Number("speed", 1, args) : Number("time", 1, args);
     }
 
