@@ -7,7 +7,7 @@ public class CollisionScript : MonoBehaviour
     float dropcounter;
     string woodchildname;
     public string cutwood;
-    float value = -1.0f;
+    float cutlength = -1.0f;
     void Start()
     {
         counter = 0;
@@ -52,7 +52,7 @@ public class CollisionScript : MonoBehaviour
             Destroy(this.gameObject.GetComponent<BoxCollider>());
             string childname = other.gameObject.transform.GetChild(0).transform.name;
             GameObject.Find("grainder").transform.localPosition = new Vector2(GameObject.Find(childname).transform.position.x, GameObject.Find(childname).transform.position.y);
-            float finalpos = GameObject.Find(childname).transform.position.x + value;
+            float finalpos = GameObject.Find(childname).transform.position.x + cutlength;
             GameObject.Find("cutpar").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(GameObject.Find("grainder"), iTween.Hash("x", finalpos, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", "stopgrainder", "oncompletetarget", this.gameObject));
              otherchildname = other.gameObject.transform.GetChild(0).transform.name;
